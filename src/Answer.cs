@@ -28,7 +28,7 @@ namespace meshDiffUserStudy {
         public static void SaveToFile(List<Answer> answers) {
             // Relative to the working directory, so the output folder must already exist; ticks
             // make each run's file name distinct.
-            string path = $@"output/answers_{DateTime.Now.Ticks}.txt";
+            string path = $@"{outputFolderPath}/answers_{DateTime.Now.Ticks}.txt";
             // Creates or truncates the file so every answer after this appends to an empty file.
             File.Create(path).Dispose();
             foreach (var answer in answers) {
